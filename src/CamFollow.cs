@@ -5,7 +5,7 @@ public class CamFollow : MonoBehaviour {
 
 	public Transform target;
 	private Vector3 offset;
-	public float smoothing = 5000f;
+	public float smoothing = 5f;
 	
 
 	// Use this for initialization
@@ -17,7 +17,6 @@ public class CamFollow : MonoBehaviour {
 	{
 		Vector3 targetCamPos = target.position + offset;
 	
-		// Lerp clamps t to 1. With a 0.02 s step, 5000 gives 100, so the camera snaps.
 		transform.position = Vector3.Lerp (transform.position,targetCamPos,smoothing * Time.deltaTime);
 	}
 

@@ -73,4 +73,13 @@ public class LevelTests {
 		Assert.False (l.car.activeSelf);
 		Assert.Equal ("MENU", SceneManager.GetActiveScene ().name);
 	}
+
+	[Fact]
+	public void CameraEasesAfterTheCar () {
+		l.car.transform.position = new (10, 0, 0);
+		l.FixedStep ();
+		Assert.Equal ("(1.00, 5.00, -10.00)", l.cam.transform.position.ToString ());
+		for (int i = 0; i < 300; i++) l.FixedStep ();
+		Assert.Equal ("(10.00, 5.00, -10.00)", l.cam.transform.position.ToString ());
+	}
 }
