@@ -7,7 +7,7 @@ using System.Reflection;
 namespace UnityEngine {
 	public class Object {
 		float dieAt = float.MaxValue;
-		public static readonly List<GameObject> clones = new ();
+		public static List<GameObject> clones = new ();
 		public static implicit operator bool (Object exists) => exists?.dieAt > Time.time;
 		public static void Destroy (Object obj, float t = 0) => obj.dieAt = Time.time + t;
 		public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation) {
@@ -68,7 +68,7 @@ namespace UnityEngine {
 	public struct Rect { public Rect (float x, float y, float width, float height) { } }
 
 	public static class GUI {
-		public static readonly List<string> boxes = new ();
+		public static List<string> boxes = new ();
 		public static void Box (Rect position, string text) { boxes.Add (text); }
 	}
 
@@ -78,7 +78,7 @@ namespace UnityEngine {
 	}
 	public class AudioClip : Object { }
 	public class Animator : Component {
-		readonly Dictionary<string, bool> bools = new ();
+		Dictionary<string, bool> bools = new ();
 		public void SetBool (string name, bool value) => bools[name] = value;
 		public bool GetBool (string name) => bools.GetValueOrDefault (name);
 	}

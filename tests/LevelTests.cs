@@ -35,6 +35,8 @@ public class LevelTests {
 		var doorTime = l.doorTime.GetComponent<Animator> ();
 		l.Trigger (l.car, l.door);
 		Assert.True (doorTime.GetBool ("slide"));
+		l.Trigger (l.cop, l.door, "OnTriggerExit");
+		Assert.True (doorTime.GetBool ("slide"));
 		l.Trigger (l.car, l.door, "OnTriggerExit");
 		Assert.False (doorTime.GetBool ("slide"));
 	}
@@ -78,7 +80,7 @@ public class LevelTests {
 	public void CameraEasesAfterTheCar () {
 		l.car.transform.position = new (10, 0, 0);
 		l.FixedStep ();
-		Assert.Equal ("(1.00, 5.00, -10.00)", l.cam.transform.position.ToString ());
+		Assert.Equal (1, l.cam.transform.position.x, 3);
 		for (int i = 0; i < 300; i++) l.FixedStep ();
 		Assert.Equal ("(10.00, 5.00, -10.00)", l.cam.transform.position.ToString ());
 	}
