@@ -1,5 +1,4 @@
 // A plain stand-in for the Unity engine: only what src/ and example/ call, under Unity's names.
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
@@ -9,9 +8,9 @@ namespace UnityEngine {
 		float dieAt = float.MaxValue;
 		public static List<GameObject> clones = new ();
 		public static implicit operator bool (Object exists) => exists?.dieAt > Time.time;
-		public static void Destroy (Object obj, float t = 0) => obj.dieAt = Time.time + t;
+		public static void Destroy (Object obj, float t) => obj.dieAt = Time.time + t;
 		public static GameObject Instantiate (GameObject original, Vector3 position, Quaternion rotation) {
-			clones.Add (new () { tag = original.tag });
+			clones.Add (new ());
 			clones[^1].transform.position = position;
 			return clones[^1];
 		}
@@ -31,7 +30,7 @@ namespace UnityEngine {
 
 	public class GameObject : Object {
 		readonly List<Component> components = new ();
-		public string tag = "Untagged";
+		public string tag;
 		public bool activeSelf = true;
 		public Transform transform { get; }
 		public GameObject () => transform = AddComponent<Transform> ();
@@ -61,7 +60,7 @@ namespace UnityEngine {
 		public static Vector3 operator + (Vector3 a, Vector3 b) => new (a.x + b.x, a.y + b.y, a.z + b.z);
 		public static Vector3 operator - (Vector3 a, Vector3 b) => new (a.x - b.x, a.y - b.y, a.z - b.z);
 		public static Vector3 operator * (Vector3 a, float d) => new (a.x * d, a.y * d, a.z * d);
-		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) => a + (b - a) * Math.Clamp (t, 0, 1);
+		public static Vector3 Lerp (Vector3 a, Vector3 b, float t) => a + (b - a) * t;
 		public override string ToString () => $"({x:F2}, {y:F2}, {z:F2})";
 	}
 	public struct Quaternion { }
