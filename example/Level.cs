@@ -68,7 +68,7 @@ public class Level {
 		Show ("Beams left", Array.FindAll (beams, b => b).Length);
 		Show ("Camera", cam.transform.position);
 		Trigger (car, cop);
-		Show (score.scoreText.text, score.winText.text);
+		Show (score.scoreText.text, score.loseText.text);
 		Trigger (car, offTrack);
 		Show ("Scene loaded", SceneManager.GetActiveScene ().name);
 		Show ("Car active", car.activeSelf);

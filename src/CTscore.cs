@@ -37,13 +37,14 @@ public class CTscore : MonoBehaviour {
 
 	void SetScoreText(){
 		scoreText.text = "HEIST VALUE: $" + score; 
+		winText.text = loseText.text = string.Empty;
 		if (score >= 100){ 
 			winText.text = "HEIST SUCCESSFUL";
 		}
 
 	//game over if they fail 
 		else if (score <= 0) {
-			winText.text = "HEIST FAILED";
+			loseText.text = "HEIST FAILED";
 		}
 	}
 }

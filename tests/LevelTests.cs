@@ -26,8 +26,9 @@ public class LevelTests {
 		for (int i = 0; i < 10; i++) l.Trigger (l.car, l.cash);
 		Assert.Equal ("HEIST SUCCESSFUL", l.score.winText.text);
 		l.Trigger (l.car, l.cop);
+		Assert.Empty (l.score.winText.text);
 		l.Trigger (l.car, l.cop);
-		Assert.Equal ("HEIST FAILED", l.score.winText.text);
+		Assert.Equal ("HEIST FAILED", l.score.loseText.text);
 	}
 
 	[Fact]
